@@ -5,16 +5,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using LiveCharts;
-using LiveCharts.Configurations;
 using LiveCharts.Defaults;
-using LiveCharts.Helpers;
-using LiveCharts.Charts;
 using LiveCharts.Wpf;
-using LiveCharts.Wpf.Charts.Base;
-using LiveCharts.Definitions;
-using LiveCharts.Definitions.Points;
-using LiveCharts.Definitions.Series;
-using LiveCharts.Dtos;
 
 namespace Puma_Budget
 {
@@ -94,9 +86,6 @@ namespace Puma_Budget
                 }
             };
 
-            Doughy();
-
-
             BarSeries = new SeriesCollection();
             BarSeries.Add(new ColumnSeries
             {
@@ -109,6 +98,12 @@ namespace Puma_Budget
                 Title = "Actual",
                 Values = new ChartValues<double> { theUser.GetMonthlyOutput[0], theUser.GetMonthlyOutput[1], theUser.GetMonthlyOutput[2] },
             });
+
+            //bar chart axes: the three columns, and money on the values
+            Labels = new[] { "Saving", "Spending", "Investing" };
+            Formatter = value => value.ToString("C");
+
+            Doughy();
 
             SavingGoalTextBox.Text = theUser.GetSavingGoal.ToString();
             SpendingGoalTextBox.Text = theUser.GetSpendingGoal.ToString();
@@ -153,7 +148,7 @@ namespace Puma_Budget
                 }
                 else
                 {
-                    newWind.TransTypeComboBox.SelectedIndex = 1;
+                    newWind.TransTypeComboBox.SelectedIndex = 2;
                 }
             }
             newWind.Show();
@@ -355,6 +350,13 @@ namespace Puma_Budget
         {
             closeAllUIElements();
             theUser.MonthlyReport();
+            //hand this month's figures and the goals to the charts
+            for (int x = 0; x < 3; x++)
+            {
+                ((ObservableValue)DoughyCollection[x].Values[0]).Value = theUser.GetMonthlyOutput[x];
+            }
+            BarSeries[0].Values = new ChartValues<double> { theUser.GetSavingGoal, theUser.GetSpendingGoal, theUser.GetInvestingGoal };
+            BarSeries[1].Values = new ChartValues<double> { theUser.GetMonthlyOutput[0], theUser.GetMonthlyOutput[1], theUser.GetMonthlyOutput[2] };
             Doughy();
             DoughnutBoy.Visibility = Visibility.Visible;
             DoughnutBoy.Update(true, true);

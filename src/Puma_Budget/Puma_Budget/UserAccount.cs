@@ -37,7 +37,7 @@ namespace Puma_Budget
             //Income, spending, investing
             for (int i = 0; i < myTransactions.Count(); i++)
             {
-                if (myTransactions[i].GetMonth().Equals("06") && myTransactions[i].GetYear().Equals("2019"))
+                if (myTransactions[i].GetMonth().Equals(DateTime.Now.ToString("MM")) && myTransactions[i].GetYear().Equals(DateTime.Now.ToString("yyyy")))
                 {
                     if (myTransactions[i].Type == Transaction.TransactionType.income)
                         monthlyReportOutput[0] += myTransactions[i].Amount;
