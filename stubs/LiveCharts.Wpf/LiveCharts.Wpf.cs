@@ -12,10 +12,7 @@ namespace LiveCharts
 {
     public enum LegendLocation
     {
-        None,
-        Top,
         Bottom,
-        Left,
         Right
     }
 
