@@ -131,6 +131,8 @@ namespace Puma_Budget
         private void AddTransactionBtn_Click(object sender, RoutedEventArgs e)
         {
             CreateTransactionWindow newWind = new CreateTransactionWindow();
+            //a new transaction unless a row is picked for editing
+            updatingIndex = -1;
             if (LedgerTable.SelectedIndex != -1)
             {
                 updatingIndex = LedgerTable.SelectedIndex;
@@ -389,6 +391,8 @@ namespace Puma_Budget
         private void AddInvestmentBtn_Click(object sender, RoutedEventArgs e)
         {
             CreateInvestmentWindow newWind = new CreateInvestmentWindow();
+            //a new investment unless a row is picked for editing
+            updatingIndex = -1;
             if (InvestmentTable.SelectedIndex != -1)
             {
                 updatingIndex = InvestmentTable.SelectedIndex;
@@ -406,9 +410,16 @@ namespace Puma_Budget
 
         private void UpdateGoalsBtn_Click(object sender, RoutedEventArgs e)
         {
-            theUser.GetSavingGoal = float.Parse(SavingGoalTextBox.Text);
-            theUser.GetSpendingGoal = float.Parse(SpendingGoalTextBox.Text);
-            theUser.GetInvestingGoal = float.Parse(InvestGoalTextBox.Text);
+            //keep the old goals unless all three are numbers
+            if (!float.TryParse(SavingGoalTextBox.Text, out float saving) || !float.TryParse(SpendingGoalTextBox.Text, out float spending)
+                || !float.TryParse(InvestGoalTextBox.Text, out float investing))
+            {
+                MessageBox.Show("Please enter a number for each goal.");
+                return;
+            }
+            theUser.GetSavingGoal = saving;
+            theUser.GetSpendingGoal = spending;
+            theUser.GetInvestingGoal = investing;
         }
     }
 }

@@ -43,6 +43,11 @@ namespace Puma_Budget
             string amount = TransAmountTextBox.Text;
             string dte = TransDateTextBox.Text;
             string desc = TransDescTextBox.Text;
+            if (!float.TryParse(amount, out _))
+            {
+                MessageBox.Show("Please enter a number for the amount.");
+                return;
+            }
             MainWindow mw = (MainWindow)Application.Current.MainWindow;
             mw.ReceiveTransaction(type, name, amount, dte, desc);
             this.Close();
