@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
@@ -66,21 +65,21 @@ namespace Puma_Budget
                 new PieSeries
                 {
                     Title = "Income",
-                    Values = new ChartValues<ObservableValue> { new ObservableValue((double)theUser.GetMonthlyOutput[0]) },
+                    Values = new ChartValues<ObservableValue> { new ObservableValue(theUser.GetMonthlyOutput[0]) },
                     DataLabels = true,
                 },
 
                 new PieSeries
                 {
                     Title = "Expenses",
-                    Values = new ChartValues<ObservableValue> { new ObservableValue((double)theUser.GetMonthlyOutput[1]) },
+                    Values = new ChartValues<ObservableValue> { new ObservableValue(theUser.GetMonthlyOutput[1]) },
                     DataLabels = true,
                 },
 
                 new PieSeries
                 {
                     Title = "Investments",
-                    Values = new ChartValues<ObservableValue> { new ObservableValue((double)theUser.GetMonthlyOutput[2]) },
+                    Values = new ChartValues<ObservableValue> { new ObservableValue(theUser.GetMonthlyOutput[2]) },
                     DataLabels = true,
                     
                 }
@@ -121,9 +120,6 @@ namespace Puma_Budget
         {
             YahooDataResult = "";
 
-            var date = DateTime.Now;
-            StringBuilder olle = new StringBuilder();
-
             return "";
         }
 
@@ -159,16 +155,15 @@ namespace Puma_Budget
         public void ReceiveTransaction(Transaction.TransactionType typ, string nme, string amt, string dte, string desc)
         {
             float myamt = float.Parse(amt);
-            string mydte = dte;
             if (updatingIndex == -1)
             {
-                theUser.AddTransaction(typ, nme, myamt, mydte, desc);
+                theUser.AddTransaction(typ, nme, myamt, dte, desc);
             }
             else
             {
                 userTrans[updatingIndex].GetName = nme;
                 userTrans[updatingIndex].Type = typ;
-                userTrans[updatingIndex].GetFullDate  = mydte;
+                userTrans[updatingIndex].GetFullDate  = dte;
                 userTrans[updatingIndex].Amount = myamt;
                 userTrans[updatingIndex].GetDesc = desc;
                 updatingIndex = -1;
@@ -309,21 +304,17 @@ namespace Puma_Budget
         private void closeAllUIElements()
         {
             //saving user data before changing pages
-            Transaction temp = new Transaction();
             Ted.UserDB.transactionList.Clear();
             for (int x = 0; x < userTrans.Count; x++)
             {
-                temp = userTrans[x];
-                Ted.UserDB.transactionList.Add(temp);
+                Ted.UserDB.transactionList.Add(userTrans[x]);
             }
             Ted.SaveUserData();
 
-            Stock temp2 = new Stock();
             Ted.UserDB.StockList.Clear();
             for (int x = 0; x < userStock.Count; x++)
             {
-                temp2 = userStock[x];
-                Ted.UserDB.StockList.Add(temp2);
+                Ted.UserDB.StockList.Add(userStock[x]);
             }
             Ted.UserDB.UserGoals[0] = theUser.GetSavingGoal;
             Ted.UserDB.UserGoals[1] = theUser.GetSpendingGoal;

@@ -24,7 +24,6 @@ namespace Puma_Budget
             savingGoal = 0;
             spendingTarget = 0;
             investingTarget = 0;
-            YearlyLedger year = new YearlyLedger("2019");
         }
 
         public void MonthlyReport()
